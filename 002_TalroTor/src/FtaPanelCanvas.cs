@@ -5,8 +5,6 @@ using System.Drawing.Printing ;
 using System.Windows.Forms ;
 using System.IO ;
 using System.Threading ;
-using MagicLocal;
-using RtfWriter;
 
 namespace TalroTor
 {
