@@ -149,6 +149,7 @@ namespace TalroTor
 
                         BinaryFormatter aBinaryFormatter = new BinaryFormatter();
 
+                        fta.FtaTopEvent.IsChanged = fta.FtaWorksInfo.IsChanged = fta.FtaOptions.IsChanged = false;
                         aBinaryFormatter.Serialize(aFileStream, fta);
 
                         //reset the tabpage title, in case that the file name has changed
@@ -280,11 +281,12 @@ namespace TalroTor
 
                                 BinaryFormatter aBinaryFormatter = new BinaryFormatter();
 
+                                fta.FtaTopEvent.IsChanged = fta.FtaWorksInfo.IsChanged = fta.FtaOptions.IsChanged = false;
                                 aBinaryFormatter.Serialize(aFileStream, fta);
 
                                 //reset the tabpage title, in case that the file name has changed
                                
-                                this.tabControlMain.SelectedTab.Text = ftaPanelCanvas.GetFtaFileName();
+                                this.tabControlMain.SelectedTab.Title = ftaPanelCanvas.GetFtaFileName();
 
                             }
 

@@ -961,6 +961,7 @@ namespace TalroTor
                     ((FtaMiddleEvent)(ftaSelectedEvent)).ParentEvent.RemoveMiddleEvent(((FtaMiddleEvent)(ftaSelectedEvent)));
                     ((FtaMiddleEvent)(ftaSelectedEvent)).ParentEvent = null;
                 }
+                fta.FtaTopEvent.AllUniqueBasicEvents.RemoveAll(item => FtaEvent.GetAllBasicEventsByEventId(fta.FtaTopEvent, item.EventId).Count == 0);
                 this.Refresh();
             }
         }

@@ -2347,12 +2347,12 @@ namespace TalroTor
                     try
                     {
                         // The image is written as tmp.Jpg in the target folder, overwriting any
-                        // file of that name, and the RTF references that path.
-                        tempBitmap.Save(file.DirectoryName + "\\tmp.Jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                        // file of that name; addImage embeds it, and the file is then deleted.
+                        tempBitmap.Save(Path.Combine(file.DirectoryName, "tmp.Jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
 
-                        doc.addImage(file.DirectoryName + "\\tmp.Jpg", ImageFileType.Jpg);
+                        doc.addImage(Path.Combine(file.DirectoryName, "tmp.Jpg"), ImageFileType.Jpg);
                         //删除临时文件，一定要释放内存中的Image
-                        File.Delete(file.DirectoryName + "\\tmp.bmp");
+                        File.Delete(Path.Combine(file.DirectoryName, "tmp.Jpg"));
 
                         RtfParagraph para6 = doc.addParagraph();
                         para6.setText("图：" + this.EventName);
