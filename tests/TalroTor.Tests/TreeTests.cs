@@ -7,6 +7,9 @@ using System.Windows.Forms;
 using TalroTor;
 using Xunit;
 
+// Windows Forms under Mono is not safe to drive from several test threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace TalroTor.Tests
 {
     /// <summary>
