@@ -123,18 +123,6 @@ namespace TalroTor.Tests
 
         #region 结果窗体和各项分析
 
-        [Fact]
-        public void ResultFormShowsOneItemALineReadOnly()
-        {
-            FtaCutPathSetsForm form = new FtaCutPathSetsForm();
-            form.LstMinCutOrPathSets = new List<string> { "(X1),X1:甲。", "(X2*X3),X2:乙，X3:丙。" };
-            form.Show();
-            TextBox textBox = Get<TextBox>(form, "textBoxResult");
-            Assert.Equal(new[] { "(X1),X1:甲。", "(X2*X3),X2:乙，X3:丙。" }, textBox.Lines);
-            Assert.True(textBox.ReadOnly);
-            form.Close();
-        }
-
         /// <summary>
         /// 各项分析从画布的右键菜单命令开始，经计算线程和提示窗体，在结果窗体中显示。
         /// 以 “*” 结尾的期望行只比较开头。

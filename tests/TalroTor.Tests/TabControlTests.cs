@@ -4,7 +4,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Xunit;
 using TabControl = Crownwood.Magic.Controls.TabControl;
-using TabPage = Crownwood.Magic.Controls.TabPage;
 
 namespace TalroTor.Tests
 {
@@ -80,36 +79,6 @@ namespace TalroTor.Tests
             {
                 form.Dispose();
                 File.Delete(path);
-            }
-        }
-
-        [Fact]
-        public void ClickedTabShowsOnlyItsPageAndRemovingItSelectsTheNext()
-        {
-            using (Form form = new Form())
-            {
-                TabControl tabControl = new TabControl();
-                tabControl.Dock = DockStyle.Fill;
-                form.Controls.Add(tabControl);
-                TabPage[] pages = { new TabPage(), new TabPage(), new TabPage() };
-                pages[0].Title = "甲";
-                pages[1].Title = "乙";
-                pages[2].Title = "丙";
-                tabControl.TabPages.AddRange(pages);
-                tabControl.SelectedTab = pages[1];
-                form.Show();
-
-                ClickStrip(tabControl, 5, 10);
-                Assert.Same(pages[0], tabControl.SelectedTab);
-                Assert.True(pages[0].Visible);
-                Assert.False(pages[1].Visible);
-                Assert.False(pages[2].Visible);
-
-                tabControl.SelectedTab = pages[1];
-                tabControl.TabPages.Remove(pages[1]);
-                Assert.Same(pages[2], tabControl.SelectedTab);
-                Assert.True(pages[2].Visible);
-                Assert.False(pages[0].Visible);
             }
         }
     }

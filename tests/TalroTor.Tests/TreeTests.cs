@@ -132,6 +132,33 @@ namespace TalroTor.Tests
         }
 
         [Fact]
+        public void DeleteTakesTheEventOutOfTheTreeAndTheAnalyses()
+        {
+            Fta fta = BuildTree();
+            FtaPanelCanvas canvas = Canvas(fta);
+            FtaMiddleEvent m1 = Middle(fta, 0), m2 = Middle(fta, 1);
+            // The confirmation box is answered OK as soon as it shows.
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.AcceptButton != null).ToList())
+                {
+                    box.AcceptButton.PerformClick();
+                }
+            };
+            timer.Start();
+            // One of the two X2 goes: X2 still stands under M2. Then M1 with X1 under it goes.
+            canvas.ftaPanelCanvas_MouseDown(canvas, new MouseEventArgs(MouseButtons.Left, 1, 380, 300, 0));
+            canvas.DeleteEvent_Click(null, System.EventArgs.Empty);
+            canvas.ftaPanelCanvas_MouseDown(canvas, new MouseEventArgs(MouseButtons.Left, 1, 300, 150, 0));
+            canvas.DeleteEvent_Click(null, System.EventArgs.Empty);
+            timer.Stop();
+            Assert.DoesNotContain(m1, fta.FtaTopEvent.GetMiddleEvents());
+            Assert.Equal(new[] { "X2(0.2)", "X3(0.3)" }, fta.FtaTopEvent.AllUniqueBasicEvents.Select(e => e.EventId + "(" + e.Probability + ")").ToArray());
+            Assert.Equal(2, m2.GetBasicEvents().Count);
+        }
+
+        [Fact]
         public void ArrowKeysNudgeTheSelectedEvent()
         {
             Fta fta = BuildTree();
