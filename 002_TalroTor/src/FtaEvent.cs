@@ -279,7 +279,7 @@ namespace TalroTor
                         psi.FileName = sfd.FileName;
                         Process p = new Process();
                         p.StartInfo = psi;
-                        p.Start();
+                        FtaTools.StartProcess(p);
                     }
                 }
                 catch

@@ -759,7 +759,7 @@ namespace TalroTor
 
         private void toolStripStatusLabel1_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.fault-tree-tool.example");
+            FtaTools.StartProcess(new System.Diagnostics.Process { StartInfo = { FileName = "http://www.fault-tree-tool.example" } });
         }
 
         private void tabControlMain_ClosePressed(object sender, EventArgs e)

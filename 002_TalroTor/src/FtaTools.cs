@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Text.RegularExpressions;
 
 namespace TalroTor
@@ -27,6 +28,21 @@ namespace TalroTor
                 return 14;
             }
             return 12;
+        }
+
+        /// <summary>
+        /// 启动进程，用系统默认程序打开 StartInfo.FileName 中的文件或网址。Linux 上的 Mono
+        /// 不会自己找默认程序，所以在那里交给桌面的 xdg-open 去打开。
+        /// </summary>
+        /// <param name="process">要启动的进程</param>
+        public static void StartProcess(Process process)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                process.StartInfo.Arguments = "\"" + process.StartInfo.FileName + "\"";
+                process.StartInfo.FileName = "xdg-open";
+            }
+            process.Start();
         }
     }
 }

@@ -2493,10 +2493,10 @@ namespace TalroTor
 
                     //保存文件，并打开
                     doc.save(strFileName);
-                    // Opens the saved file with the program Windows associates with .rtf.
+                    // Opens the saved file with the program the system associates with .rtf.
                     Process p = new Process();
                     p.StartInfo.FileName = strFileName;
-                    p.Start();
+                    FtaTools.StartProcess(p);
                 }
             }
             catch (IOException e)
