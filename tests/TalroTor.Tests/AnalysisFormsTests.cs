@@ -16,26 +16,9 @@ namespace TalroTor.Tests
     {
         #region helpers
 
-        private static T Get<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         private static object Call(object obj, string method, params object[] args)
         {
             return obj.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, args);
-        }
-
-        private static FtaBasicEvent AddBasic(FtaTmEvent parent, string id, string name, decimal p, int x, int y)
-        {
-            FtaBasicEvent basicEvent = new FtaBasicEvent();
-            basicEvent.EventId = id;
-            basicEvent.EventName = name;
-            basicEvent.Probability = p;
-            basicEvent.CenterPoint = new Point(x, y);
-            basicEvent.ParentEvent = parent;
-            parent.AddBasicEvent(basicEvent);
-            return basicEvent;
         }
 
         /// <summary>
@@ -49,7 +32,7 @@ namespace TalroTor.Tests
             top.EventName = "顶事件";
             top.CenterPoint = new Point(290, 60);
             top.Gate.FtaLogicGateType = FtaLogicGateType.OrGate;
-            AddBasic(top, "X1", "甲", 0.1m, 130, 180);
+            TreeTests.AddBasic(top, "X1", "甲", 0.1m, 130, 180);
             FtaMiddleEvent m1 = new FtaMiddleEvent();
             m1.EventId = "M1";
             m1.EventName = "中间";
@@ -57,8 +40,8 @@ namespace TalroTor.Tests
             m1.Gate.FtaLogicGateType = FtaLogicGateType.AndGate;
             m1.ParentEvent = top;
             top.AddMiddleEvent(m1);
-            AddBasic(m1, "X2", "乙", 0.2m, 370, 300);
-            AddBasic(m1, "X3", "丙", 0.3m, 530, 300);
+            TreeTests.AddBasic(m1, "X2", "乙", 0.2m, 370, 300);
+            TreeTests.AddBasic(m1, "X3", "丙", 0.3m, 530, 300);
             top.CreateAllUniqueBasicEvents(top);
             top.CreateAllUniqueMiddleEvents(top);
             return fta;
@@ -78,7 +61,7 @@ namespace TalroTor.Tests
                 {
                     if (form is FtaCutPathSetsForm && form.Visible)
                     {
-                        lines = Get<TextBox>(form, "textBoxResult").Lines.ToList();
+                        lines = EventFormsTests.Get<TextBox>(form, "textBoxResult").Lines.ToList();
                         form.Close();
                     }
                 }
@@ -113,7 +96,7 @@ namespace TalroTor.Tests
             running.Start();
             ComputingTipForm cancelForm = new ComputingTipForm();
             cancelForm.Tag = running;
-            cancelForm.Shown += delegate { Get<Button>(cancelForm, "buttonCancel").PerformClick(); };
+            cancelForm.Shown += delegate { EventFormsTests.Get<Button>(cancelForm, "buttonCancel").PerformClick(); };
             Assert.Equal(DialogResult.Abort, cancelForm.ShowDialog());
             Assert.True(running.IsAlive);
             running.Abort();
@@ -184,9 +167,9 @@ namespace TalroTor.Tests
         {
             Fta fta = ExampleTree();
             FtaTopEvent top = fta.FtaTopEvent;
-            FtaBasicEvent secondX1 = AddBasic(top.GetMiddleEvents()[0], "X1", "甲", 0.1m, 690, 300);
+            FtaBasicEvent secondX1 = TreeTests.AddBasic(top.GetMiddleEvents()[0], "X1", "甲", 0.1m, 690, 300);
             FtaBasicEventListForm form = OpenList(fta);
-            DataGridView grid = Get<DataGridView>(form, "dataGridViewBasicEvents");
+            DataGridView grid = EventFormsTests.Get<DataGridView>(form, "dataGridViewBasicEvents");
             Assert.Equal(3, grid.Rows.Count);
             grid.Rows[0].Cells[2].Value = "0.4";
 
@@ -205,7 +188,7 @@ namespace TalroTor.Tests
         {
             Fta fta = ExampleTree();
             FtaBasicEventListForm form = OpenList(fta);
-            DataGridView grid = Get<DataGridView>(form, "dataGridViewBasicEvents");
+            DataGridView grid = EventFormsTests.Get<DataGridView>(form, "dataGridViewBasicEvents");
             grid.Rows[0].Cells[2].Value = "0.4";
             grid.Rows[1].Cells[2].Value = "abc";
 
@@ -234,9 +217,9 @@ namespace TalroTor.Tests
                 form.Fta = fta;
                 form.Show();
                 typeof(FtaOptionsForm).GetField("canvasColor", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Color.Yellow);
-                Get<NumericUpDown>(form, "numericUpDownLineWidth").Value = 2.5m;
-                Get<CheckBox>(form, "checkBoxShowProbility").Checked = false;
-                Get<Button>(form, pass == 0 ? "buttonCancel" : "buttonOK").PerformClick();
+                EventFormsTests.Get<NumericUpDown>(form, "numericUpDownLineWidth").Value = 2.5m;
+                EventFormsTests.Get<CheckBox>(form, "checkBoxShowProbility").Checked = false;
+                EventFormsTests.Get<Button>(form, pass == 0 ? "buttonCancel" : "buttonOK").PerformClick();
                 form.Close();
 
                 if (pass == 0)
@@ -264,7 +247,7 @@ namespace TalroTor.Tests
             Fta fta = ExampleTree();
             for (int i = 4; i <= 12; i++)
             {
-                AddBasic(fta.FtaTopEvent, "X" + i, "事件", 0.1m, 530 + 160 * (i - 3), 180);
+                TreeTests.AddBasic(fta.FtaTopEvent, "X" + i, "事件", 0.1m, 530 + 160 * (i - 3), 180);
             }
             FtaPrintForm form = new FtaPrintForm();
             form.Fta = fta;

@@ -8,7 +8,7 @@ namespace TalroTor.Tests
 {
     public class EventFormsTests
     {
-        private static T Get<T>(Form form, string name) where T : Control
+        internal static T Get<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
         }

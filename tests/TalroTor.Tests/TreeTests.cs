@@ -28,10 +28,10 @@ namespace TalroTor.Tests
             top.CenterPoint = new Point(400, 60);
             FtaMiddleEvent m1 = AddMiddle(top, "M1", FtaLogicGateType.AndGate, 300, 180);
             FtaMiddleEvent m2 = AddMiddle(top, "M2", FtaLogicGateType.OrGate, 500, 180);
-            AddBasic(m1, "X1", 0.1m, 220, 300);
-            AddBasic(m1, "X2", 0.2m, 380, 300);
-            AddBasic(m2, "X2", 0.2m, 500, 300);
-            AddBasic(m2, "X3", 0.3m, 660, 300);
+            AddBasic(m1, "X1", "X1", 0.1m, 220, 300);
+            AddBasic(m1, "X2", "X2", 0.2m, 380, 300);
+            AddBasic(m2, "X2", "X2", 0.2m, 500, 300);
+            AddBasic(m2, "X3", "X3", 0.3m, 660, 300);
             top.CreateAllUniqueBasicEvents(top);
             top.CreateAllUniqueMiddleEvents(top);
             return fta;
@@ -45,9 +45,11 @@ namespace TalroTor.Tests
             return middle;
         }
 
-        static void AddBasic(FtaTmEvent parent, string id, decimal probability, int x, int y)
+        internal static FtaBasicEvent AddBasic(FtaTmEvent parent, string id, string name, decimal probability, int x, int y)
         {
-            parent.AddBasicEvent(new FtaBasicEvent { EventId = id, EventName = id, Probability = probability, CenterPoint = new Point(x, y), ParentEvent = parent });
+            FtaBasicEvent basicEvent = new FtaBasicEvent { EventId = id, EventName = name, Probability = probability, CenterPoint = new Point(x, y), ParentEvent = parent };
+            parent.AddBasicEvent(basicEvent);
+            return basicEvent;
         }
 
         static FtaPanelCanvas Canvas(Fta fta)
