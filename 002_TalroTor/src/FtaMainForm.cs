@@ -27,10 +27,23 @@ namespace TalroTor
             for (int i = 0; i < strArrayFta.Length; i++)
             {
                 FileStream aFileStream = null;
-                aFileStream = new FileStream(strArrayFta[i], FileMode.Open, FileAccess.Read);
-                BinaryFormatter aBinaryFormatter = new BinaryFormatter();
-                Fta fta = (Fta)aBinaryFormatter.Deserialize(aFileStream);
-                aFileStream.Close();
+                Fta fta = null;
+                try
+                {
+                    aFileStream = new FileStream(strArrayFta[i], FileMode.Open, FileAccess.Read);
+                    BinaryFormatter aBinaryFormatter = new BinaryFormatter();
+                    aBinaryFormatter.Binder = new FtaSerializationBinder();
+                    fta = (Fta)aBinaryFormatter.Deserialize(aFileStream);
+                }
+                catch
+                {
+                    MessageBox.Show("打开文件出现错误", "事故树保存");
+                }
+                finally
+                {
+                    if (aFileStream != null)
+                        aFileStream.Close();
+                }
                 if (fta != null)
                 {
                     if(fta.FtaTopEvent.AllUniqueBasicEvents == null)
@@ -80,8 +93,8 @@ namespace TalroTor
         private void toolStripNewButton_Click(object sender, EventArgs e)
         {
             TabPage tabPage = new TabPage();
-            tabPage.Text = "未命名" + childFormNumber++;
-            tabPage.Title = "未命名" + childFormNumber++;
+            tabPage.Text = "未命名" + ++childFormNumber;
+            tabPage.Title = "未命名" + childFormNumber;
             FtaTopEventForm ftaEventForm = new FtaTopEventForm();
             ftaEventForm.Text = "新建顶上事件";
             ftaEventForm.FtaEventOperationType = FtaEventOperationType.CreateTopEvent;
@@ -130,7 +143,7 @@ namespace TalroTor
                         if (sfd.ShowDialog() == DialogResult.OK)
                         {
                             ftaPanelCanvas.FtaFileFullName = sfd.FileName;
-                            tabControlMain.SelectedTab.Title = ftaPanelCanvas.GetFtaFileName();
+                            ((TabPage)ftaPanelCanvas.Parent).Title = ftaPanelCanvas.GetFtaFileName();
                         }
 
                     }
@@ -145,7 +158,7 @@ namespace TalroTor
                 {
                     try
                     {
-                        aFileStream = new FileStream(ftaPanelCanvas.FtaFileFullName, FileMode.OpenOrCreate, FileAccess.Write);
+                        aFileStream = new FileStream(ftaPanelCanvas.FtaFileFullName, FileMode.Create, FileAccess.Write);
 
                         BinaryFormatter aBinaryFormatter = new BinaryFormatter();
 
@@ -153,7 +166,7 @@ namespace TalroTor
                         aBinaryFormatter.Serialize(aFileStream, fta);
 
                         //reset the tabpage title, in case that the file name has changed
-                        this.tabControlMain.SelectedTab.Text = ftaPanelCanvas.GetFtaFileName();
+                        ((TabPage)ftaPanelCanvas.Parent).Text = ftaPanelCanvas.GetFtaFileName();
                         aFileStream.Close();
                         
                         return true;
@@ -199,8 +212,16 @@ namespace TalroTor
                     FileStream aFileStream = null;
                     aFileStream = new FileStream(ofd.FileName, FileMode.Open, FileAccess.Read);
                     BinaryFormatter aBinaryFormatter = new BinaryFormatter();
-                    Fta fta = (Fta)aBinaryFormatter.Deserialize(aFileStream);
-                    aFileStream.Close();
+                    aBinaryFormatter.Binder = new FtaSerializationBinder();
+                    Fta fta;
+                    try
+                    {
+                        fta = (Fta)aBinaryFormatter.Deserialize(aFileStream);
+                    }
+                    finally
+                    {
+                        aFileStream.Close();
+                    }
                     if (fta != null)
                     {
                         if (fta.FtaTopEvent.AllUniqueBasicEvents == null)
@@ -277,7 +298,7 @@ namespace TalroTor
                             {
                                 ftaPanelCanvas.FtaFileFullName = sfd.FileName;
 
-                                aFileStream = new FileStream(ftaPanelCanvas.FtaFileFullName, FileMode.OpenOrCreate, FileAccess.Write);
+                                aFileStream = new FileStream(ftaPanelCanvas.FtaFileFullName, FileMode.Create, FileAccess.Write);
 
                                 BinaryFormatter aBinaryFormatter = new BinaryFormatter();
 
