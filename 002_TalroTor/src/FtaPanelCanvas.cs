@@ -53,8 +53,8 @@ namespace TalroTor
         }
 
         /// <summary>
-        /// This is set on every mouse press and is null when no event was hit. The context menu
-        /// commands and arrow keys act on it.
+        /// This is set on every mouse press and is null when no event was hit or the event was
+        /// deleted. The context menu commands and arrow keys act on it.
         /// </summary>
         private FtaEvent ftaSelectedEvent;//鼠标选中的事件
         internal FtaEvent FtaSelectedEvent
@@ -235,6 +235,7 @@ namespace TalroTor
                 Graphics graphics = this.CreateGraphics();
                 graphics.Clear(fta.FtaOptions.CanvasColor);
                 fta.FtaTopEvent.Draw(graphics, fta.FtaOptions);
+                graphics.Dispose();
             }
         }
 
@@ -309,6 +310,7 @@ namespace TalroTor
                     }
                     
                     ftaContextMenuStrip.Items["ModifyEvent"].Visible = true;
+                    ftaContextMenuStrip.Items["contextMenuSeparator1"].Visible = true;
 
 
                     ftaContextMenuStrip.Items["BooleanExpression"].Visible = false;
@@ -383,11 +385,14 @@ namespace TalroTor
                                     ((FtaBasicEvent)(ftaSelectedEvent)).ParentEvent.RemoveBasicEvent(((FtaBasicEvent)(ftaSelectedEvent)));
                                     ((FtaBasicEvent)(ftaSelectedEvent)).ParentEvent = (FtaTmEvent)(ftaShapeContainingPoint);
                                     ((FtaTmEvent)(ftaShapeContainingPoint)).AddBasicEvent(((FtaBasicEvent)(ftaSelectedEvent)));
-                                    ftaSelectedEvent.Move(this.CreateGraphics(), approximateX, approximateY);
+                                    using (Graphics graphics = this.CreateGraphics()) { ftaSelectedEvent.Move(graphics, approximateX, approximateY); }
                                     fta.FtaTopEvent.IsChanged = true;
                                 }
+                                // A middle event is never dropped into its own subtree, which would cut
+                                // that subtree off the tree as a loop.
                                 if (ftaSelectedEvent is FtaMiddleEvent &&
-                                    ftaShapeContainingPoint.EventGuid != ((FtaMiddleEvent)(ftaSelectedEvent)).ParentEvent.EventGuid)
+                                    ftaShapeContainingPoint.EventGuid != ((FtaMiddleEvent)(ftaSelectedEvent)).ParentEvent.EventGuid &&
+                                    !FtaEvent.GetSelfAndOffSpringFtaEvents(ftaSelectedEvent).Contains(ftaShapeContainingPoint))
                                 {
                                     approximateX = ((FtaTmEvent)(ftaShapeContainingPoint)).GetChildEventMaxCenterPoingX() + 160 - ftaSelectedEvent.CenterPoint.X;
                                     approximateY = ((FtaTmEvent)(ftaShapeContainingPoint)).CenterPoint.Y + 120 - ftaSelectedEvent.CenterPoint.Y;
@@ -395,7 +400,7 @@ namespace TalroTor
                                     ((FtaMiddleEvent)(ftaSelectedEvent)).ParentEvent.RemoveMiddleEvent(((FtaMiddleEvent)(ftaSelectedEvent)));
                                     ((FtaMiddleEvent)(ftaSelectedEvent)).ParentEvent = (FtaTmEvent)(ftaShapeContainingPoint);
                                     ((FtaTmEvent)(ftaShapeContainingPoint)).AddMiddleEvent(((FtaMiddleEvent)(ftaSelectedEvent)));
-                                    ftaSelectedEvent.Move(this.CreateGraphics(), approximateX, approximateY);
+                                    using (Graphics graphics = this.CreateGraphics()) { ftaSelectedEvent.Move(graphics, approximateX, approximateY); }
                                     fta.FtaTopEvent.IsChanged = true;
                                 }
                             }
@@ -436,7 +441,7 @@ namespace TalroTor
                     { approximateX = -(FtaEvent.GetFtaEventSize(ftaSelectedEvent).X - 50); }
                     if (FtaEvent.GetFtaEventSize(ftaSelectedEvent).Y + approximateY < 60)
                     { approximateY = -(FtaEvent.GetFtaEventSize(ftaSelectedEvent).Y - 60); }
-                    ftaSelectedEvent.Move(this.CreateGraphics(), approximateX, approximateY);
+                    using (Graphics graphics = this.CreateGraphics()) { ftaSelectedEvent.Move(graphics, approximateX, approximateY); }
                     // The flag on the top event marks the tree as changed.
                     fta.FtaTopEvent.IsChanged = true;
                     this.Refresh();
@@ -481,7 +486,7 @@ namespace TalroTor
                 { approximateX = -(FtaEvent.GetFtaEventSize(ftaSelectedEvent).X - 50); }
                 if (FtaEvent.GetFtaEventSize(ftaSelectedEvent).Y + approximateY < 60)
                 { approximateY = -(FtaEvent.GetFtaEventSize(ftaSelectedEvent).Y - 60); }
-                ftaSelectedEvent.Move(this.CreateGraphics(), approximateX, approximateY);
+                using (Graphics graphics = this.CreateGraphics()) { ftaSelectedEvent.Move(graphics, approximateX, approximateY); }
                 fta.FtaTopEvent.IsChanged = true;
                 this.Refresh();
             }
@@ -961,6 +966,9 @@ namespace TalroTor
                     ((FtaMiddleEvent)(ftaSelectedEvent)).ParentEvent.RemoveMiddleEvent(((FtaMiddleEvent)(ftaSelectedEvent)));
                     ((FtaMiddleEvent)(ftaSelectedEvent)).ParentEvent = null;
                 }
+                // The deleted event leaves the selection, so the arrow keys find nothing to move.
+                ftaSelectedEvent = null;
+                fta.FtaTopEvent.IsChanged = true;
                 fta.FtaTopEvent.AllUniqueBasicEvents.RemoveAll(item => FtaEvent.GetAllBasicEventsByEventId(fta.FtaTopEvent, item.EventId).Count == 0);
                 this.Refresh();
             }
