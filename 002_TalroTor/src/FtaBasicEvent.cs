@@ -169,12 +169,12 @@ namespace TalroTor
         }
 
         /// <summary>
-        /// Hit area is a disk of radius 40 centred on CenterPoint itself, boundary included. For
-        /// example, a click at (X+30, Y+30) is about 42.4 px away and misses.
+        /// Hit area is the drawn circle: a disk of radius 40 centred 10 px above CenterPoint,
+        /// boundary included. For example, a click at (X+30, Y+20) is about 42.4 px away and misses.
         /// </summary>
         public override bool ContainPoint(int intX, int intY)
         {
-            if (Math.Sqrt(Math.Pow(Math.Abs(this.CenterPoint.X - intX), 2) + Math.Pow(Math.Abs(this.CenterPoint.Y - intY), 2)) <= 40)
+            if (Math.Sqrt(Math.Pow(Math.Abs(this.CenterPoint.X - intX), 2) + Math.Pow(Math.Abs(this.CenterPoint.Y - 10 - intY), 2)) <= 40)
             {
                 return true;
             }

@@ -32,19 +32,19 @@ namespace TalroTor
             {
                 FtaSimpleEvent eventObj = (FtaSimpleEvent)obj;
                 // Compares the number after the first character ("E12" gives 12); a smaller number
-                // ranks after a larger, so sorting runs descending.
+                // ranks after a larger, so sorting runs descending; equal numbers give 0.
                 if (int.Parse(this.EventId.Substring(1)) < int.Parse(eventObj.EventId.Substring(1)))
                 {
                     result = 1;
                 }
-                else
+                else if (int.Parse(this.EventId.Substring(1)) > int.Parse(eventObj.EventId.Substring(1)))
                 {
                     result = -1;
                 }
             }
             catch (Exception ex)
             {
-                throw new Exception("比较异常", ex.InnerException);
+                throw new Exception("比较异常", ex);
             }
             return result;
         }

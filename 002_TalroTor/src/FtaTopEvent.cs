@@ -134,7 +134,7 @@ namespace TalroTor
             // along the hit path.
             if (ftaEvent is FtaBasicEvent)
             {
-                return null;
+                return result;
             }
 
             ftaEvent = ftaEvent as FtaTmEvent;
@@ -371,6 +371,13 @@ namespace TalroTor
                         {
                             if (i == 0)
                             {
+                                // With no basic child, the "(" that pairs with the closing bracket
+                                // below opens here.
+                                if (basicEventCount == 0 && !(ftaEvent is FtaTopEvent)
+                                    && ((FtaMiddleEvent)ftaEvent).ParentEvent.Gate.FtaLogicGateType == FtaLogicGateType.AndGate)
+                                {
+                                    strEvents += "(";
+                                }
                                 strEvents += GetSuccessFtBooleanExpressionString(eventObj);
                             }
                             else
@@ -380,8 +387,8 @@ namespace TalroTor
                             i++;
                         }
                     }
-                    // The closing bracket here pairs with the "(" added for the first basic child
-                    // when the parent is an AND gate.
+                    // The closing bracket here pairs with the "(" added for the first child when
+                    // the parent is an AND gate.
                     if (!(ftaEvent is FtaTopEvent))
                     {
                         if (((FtaMiddleEvent)ftaEvent).ParentEvent.Gate.FtaLogicGateType == FtaLogicGateType.AndGate)
@@ -1188,17 +1195,8 @@ namespace TalroTor
                 }
                 successMiddleObj.ParentEvent = ftaParentMiddleEvent;
                 ftaParentMiddleEvent.AddMiddleEvent(successMiddleObj);
-                foreach (FtaBasicEvent basicObj in middleObj.GetBasicEvents())
-                {
-                    FtaBasicEvent successBasicObj = new FtaBasicEvent();
-                    successBasicObj.EventId = basicObj.EventId;
-                    successBasicObj.EventName = basicObj.EventName;
-                    successBasicObj.ParentEvent = successMiddleObj;
-                    successMiddleObj.AddBasicEvent(successBasicObj);
-                }
-                // Recursion copies each middle subtree. Basic children of the inner node are added
-                // here, and the call then handles its middle children and again its basic
-                // children.
+                // Recursion copies each middle subtree: the call handles the inner node's middle
+                // children and then its basic children.
                 CreateSuccessMiddleEvent(successMiddleObj, middleObj);
             }
 
@@ -2246,8 +2244,8 @@ namespace TalroTor
             {
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    // The FileInfo is used only for DirectoryName, where the temporary image is
-                    // placed.
+                    // The FileInfo only checks the chosen path; the temporary image goes to the
+                    // system's temp folder.
                     file = new FileInfo(saveFileDialog.FileName);       //根据路径建立文件对象，以避免路径中的中文和空格
                     strFileName = saveFileDialog.FileName;
                     RtfDocument doc = new RtfDocument(PaperSize.A4, PaperOrientation.Portrait, Lcid.TraditionalChinese);
@@ -2329,7 +2327,7 @@ namespace TalroTor
                     heading5.Alignment = Align.Left;    //段落左对齐
 
                     RtfParagraph para5 = doc.addParagraph();
-                    para5.setText(this.happenOmen);//加入数据
+                    para5.setText("");//事故树的内容是下面的图和基本事件清单
                     para5.Alignment = Align.Left;    //段落左对齐
 
                     FtaEvent.GetSelfAndOffSpringFtaEvents(this);
@@ -2342,17 +2340,17 @@ namespace TalroTor
                     Graphics g = Graphics.FromImage(tempBitmap);
                     g.Clear(ftaOptions.CanvasColor);
                     Draw(g, ftaTreeBound.X - 50, ftaTreeBound.Y - 60, ftaOptions);
+                    g.Dispose();
+                    string strTempImage = Path.GetTempFileName();
                     // A failure anywhere in the image or table section shows a message. The
                     // remaining headings are still written and the document is still saved.
                     try
                     {
-                        // The image is written as tmp.Jpg in the target folder, overwriting any
-                        // file of that name; addImage embeds it, and the file is then deleted.
-                        tempBitmap.Save(Path.Combine(file.DirectoryName, "tmp.Jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+                        // The image is written to a new file of its own in the system's temp folder;
+                        // addImage embeds it, and the file is deleted in the finally block.
+                        tempBitmap.Save(strTempImage, System.Drawing.Imaging.ImageFormat.Jpeg);
 
-                        doc.addImage(Path.Combine(file.DirectoryName, "tmp.Jpg"), ImageFileType.Jpg);
-                        //删除临时文件，一定要释放内存中的Image
-                        File.Delete(Path.Combine(file.DirectoryName, "tmp.Jpg"));
+                        doc.addImage(strTempImage, ImageFileType.Jpg);
 
                         RtfParagraph para6 = doc.addParagraph();
                         para6.setText("图：" + this.EventName);
@@ -2418,7 +2416,9 @@ namespace TalroTor
                     }
                     finally
                     {
-
+                        //删除临时文件，一定要释放内存中的Image
+                        File.Delete(strTempImage);
+                        tempBitmap.Dispose();
                     }
 
 
