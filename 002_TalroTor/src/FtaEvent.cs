@@ -258,6 +258,7 @@ namespace TalroTor
                     rect.X - 50,
                     rect.Y - 60,
                     ftaOptions);
+                g.Dispose();
 
                 //save as bmp
                 SaveFileDialog sfd = new SaveFileDialog();
@@ -288,7 +289,8 @@ namespace TalroTor
                 }
                 finally
                 {
-
+                    sfd.Dispose();
+                    bmp.Dispose();
                 }
             }
         }

@@ -32,7 +32,7 @@ namespace TalroTor
 
         /// <summary>
         /// 启动进程，用系统默认程序打开 StartInfo.FileName 中的文件或网址。Linux 上的 Mono
-        /// 不会自己找默认程序，所以在那里交给桌面的 xdg-open 去打开。
+        /// 不会自己找默认程序，所以在那里交给桌面的 xdg-open 去打开。启动后释放进程对象。
         /// </summary>
         /// <param name="process">要启动的进程</param>
         public static void StartProcess(Process process)
@@ -43,6 +43,7 @@ namespace TalroTor
                 process.StartInfo.FileName = "xdg-open";
             }
             process.Start();
+            process.Dispose();
         }
     }
 }
