@@ -147,6 +147,19 @@ namespace TalroTor.Tests
             Assert.Equal("M1:中间；", fta.FtaTopEvent.CheckFtaStructure(fta.FtaTopEvent));
         }
 
+        [Fact]
+        public void SuccessTreeExpressionBracketsAnAndEventWithOnlyMiddleChildren()
+        {
+            Fta fta = ExampleTree();
+            FtaTopEvent top = fta.FtaTopEvent;
+            top.Gate.FtaLogicGateType = FtaLogicGateType.AndGate;
+            FtaMiddleEvent m2 = TreeTests.AddMiddle(top, "M2", FtaLogicGateType.AndGate, 600, 180);
+            FtaMiddleEvent m3 = TreeTests.AddMiddle(m2, "M3", FtaLogicGateType.OrGate, 600, 300);
+            TreeTests.AddBasic(m3, "X4", "丁", 0.4m, 600, 420);
+            TreeTests.AddBasic(m3, "X5", "戊", 0.5m, 760, 420);
+            Assert.Equal("X1+(X2+X3)+(X4*X5)", top.GetSuccessFtBooleanExpressionString(top));
+        }
+
         #endregion
 
         #region 基本事件概率列表

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using TalroTor;
@@ -37,7 +38,7 @@ namespace TalroTor.Tests
             return fta;
         }
 
-        static FtaMiddleEvent AddMiddle(FtaTmEvent parent, string id, FtaLogicGateType gate, int x, int y)
+        internal static FtaMiddleEvent AddMiddle(FtaTmEvent parent, string id, FtaLogicGateType gate, int x, int y)
         {
             FtaMiddleEvent middle = new FtaMiddleEvent { EventId = id, EventName = id, CenterPoint = new Point(x, y), ParentEvent = parent };
             middle.Gate.FtaLogicGateType = gate;
@@ -68,6 +69,34 @@ namespace TalroTor.Tests
 
         static FtaMiddleEvent Middle(Fta fta, int i) { return fta.FtaTopEvent.GetMiddleEvents()[i]; }
 
+        /// <summary>
+        /// Answers every message box with its OK button as soon as it shows, until stopped.
+        /// </summary>
+        static Timer AnswerMessageBoxes()
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.AcceptButton != null).ToList())
+                {
+                    box.AcceptButton.PerformClick();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// An object that is no part of a tree; it notes when a file has built it.
+        /// </summary>
+        [System.Serializable]
+        public class ForeignObject
+        {
+            internal static bool Built;
+            [OnDeserialized]
+            void OnBuilt(StreamingContext context) { Built = true; }
+        }
+
         [Fact]
         public void DrawShowsEveryEventAndTheSelectionOutline()
         {
@@ -93,6 +122,11 @@ namespace TalroTor.Tests
             Assert.Single(FtaEvent.GetSelfAndOffSpringFtaEvents(fta.FtaTopEvent), e => e.IsSelected);
             canvas.ftaPanelCanvas_MouseDown(canvas, new MouseEventArgs(MouseButtons.Left, 1, 20, 500, 0));
             Assert.Null(canvas.FtaSelectedEvent);
+            // A basic event's circle reaches 50 px above its centre; a click there hits it.
+            FtaBasicEvent x1 = Middle(fta, 0).GetBasicEvents()[0];
+            canvas.ftaPanelCanvas_MouseDown(canvas, new MouseEventArgs(MouseButtons.Left, 1, 220, 255, 0));
+            Assert.Same(x1, canvas.FtaSelectedEvent);
+            Assert.Same(x1, FtaTopEvent.SetEventSelectedByPoint(fta.FtaTopEvent, 220, 255));
         }
 
         [Fact]
@@ -131,6 +165,11 @@ namespace TalroTor.Tests
             Assert.Same(m2, m1.ParentEvent);
             Assert.Equal(new Point(820 + 160, 300), m1.CenterPoint);
             Assert.Equal(420, m1.GetBasicEvents()[0].CenterPoint.Y);
+            // A middle event dropped on its own descendant stays where it was.
+            Drag(canvas, new Point(500, 150), m1.CenterPoint);
+            Assert.Same(fta.FtaTopEvent, m2.ParentEvent);
+            Assert.Contains(m2, fta.FtaTopEvent.GetMiddleEvents());
+            Assert.Same(m2, m1.ParentEvent);
         }
 
         [Fact]
@@ -140,24 +179,29 @@ namespace TalroTor.Tests
             FtaPanelCanvas canvas = Canvas(fta);
             FtaMiddleEvent m1 = Middle(fta, 0), m2 = Middle(fta, 1);
             // The confirmation box is answered OK as soon as it shows.
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.AcceptButton != null).ToList())
-                {
-                    box.AcceptButton.PerformClick();
-                }
-            };
-            timer.Start();
+            Timer timer = AnswerMessageBoxes();
             // One of the two X2 goes: X2 still stands under M2. Then M1 with X1 under it goes.
             canvas.ftaPanelCanvas_MouseDown(canvas, new MouseEventArgs(MouseButtons.Left, 1, 380, 300, 0));
             canvas.DeleteEvent_Click(null, System.EventArgs.Empty);
             canvas.ftaPanelCanvas_MouseDown(canvas, new MouseEventArgs(MouseButtons.Left, 1, 300, 150, 0));
             canvas.DeleteEvent_Click(null, System.EventArgs.Empty);
             timer.Stop();
+            // The deleted event is no longer selected, so an arrow key moves nothing; the tree is changed.
+            canvas.ftaPanelCanvas_ProcessCmdKey(Keys.Left);
+            Assert.Null(canvas.FtaSelectedEvent);
+            Assert.True(fta.FtaTopEvent.IsChanged);
             Assert.DoesNotContain(m1, fta.FtaTopEvent.GetMiddleEvents());
             Assert.Equal(new[] { "X2(0.2)", "X3(0.3)" }, fta.FtaTopEvent.AllUniqueBasicEvents.Select(e => e.EventId + "(" + e.Probability + ")").ToArray());
             Assert.Equal(2, m2.GetBasicEvents().Count);
+        }
+
+        [Fact]
+        public void SimpleEventsCompareByTheirNumberAndEqualNumbersGiveZero()
+        {
+            System.IComparable e12 = new FtaSimpleEvent("E12", "甲");
+            Assert.Equal(0, e12.CompareTo(e12));
+            Assert.Equal(0, e12.CompareTo(new FtaSimpleEvent("X12", "乙")));
+            Assert.Equal(-1, e12.CompareTo(new FtaSimpleEvent("E3", "丙")));
         }
 
         [Fact]
@@ -200,16 +244,22 @@ namespace TalroTor.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
-            string a = Path.Combine(dir, "a.ffta"), b = Path.Combine(dir, "b.ffta");
+            string a = Path.Combine(dir, "a.ffta"), b = Path.Combine(dir, "b.ffta"), foreign = Path.Combine(dir, "c.ffta");
             foreach (string file in new[] { a, b })
             {
                 Fta fta = BuildTree();
                 fta.FtaOptions.ShowProbility = false;
                 using (FileStream stream = File.Create(file)) { new BinaryFormatter().Serialize(stream, fta); }
             }
-            FtaMainForm form = new FtaMainForm(new[] { a, b });
+            using (FileStream stream = File.Create(foreign)) { new BinaryFormatter().Serialize(stream, new ForeignObject()); }
+            ForeignObject.Built = false;
+            // A missing file and a file that holds no tree each show a message and are skipped.
+            FtaMainForm form = new FtaMainForm(new[] { a, Path.Combine(dir, "missing.ffta"), foreign, b });
+            Timer timer = AnswerMessageBoxes();
             typeof(FtaMainForm).GetMethod("FtaMdiForm_Load", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(form, new object[] { form, System.EventArgs.Empty });
+            timer.Stop();
+            Assert.False(ForeignObject.Built);
             Crownwood.Magic.Controls.TabControl tabs = (Crownwood.Magic.Controls.TabControl)form.Controls.Find("tabControlMain", false)[0];
             Assert.Equal(3, tabs.TabPages.Count);
             Assert.Equal("b.ffta", tabs.SelectedTab.Title);
