@@ -35,17 +35,17 @@ namespace TalroTor
                 // Needs the leading dot: ".ffta" splits into "" and "ffta", giving "fftaFile";
                 // without a dot format[1] throws and false is returned.
                 string fileType = format[1] + "File";
-                RegistryKey RG1 = Registry.ClassesRoot.CreateSubKey(fileType);
-                RG1.SetValue("", filePath);
+                RegistryKey fileTypeKey = Registry.ClassesRoot.CreateSubKey(fileType);
+                fileTypeKey.SetValue("", filePath);
                 //设置图标
-                RG1.CreateSubKey("DefaultIcon").SetValue("", filePath + ",0");
+                fileTypeKey.CreateSubKey("DefaultIcon").SetValue("", filePath + ",0");
                 // Quoting keeps a path with spaces whole; Windows puts the opened file in %1,
                 // which reaches Main as Args.
-                RG1.CreateSubKey("Shell").CreateSubKey("Open").CreateSubKey("Command").SetValue(""
+                fileTypeKey.CreateSubKey("Shell").CreateSubKey("Open").CreateSubKey("Command").SetValue(""
                     , "\"" + filePath + "\"" + " " + "\"%1\"");
                 // The extension is pointed at fileType only after that key is complete.
-                RegistryKey RG0 = Registry.ClassesRoot.CreateSubKey(fileFormat);
-                RG0.SetValue("", fileType);
+                RegistryKey extensionKey = Registry.ClassesRoot.CreateSubKey(fileFormat);
+                extensionKey.SetValue("", fileType);
             }
             catch { success = false; }
             return success;
