@@ -514,7 +514,7 @@ namespace TalroTor
             this.Text = "TalroTor事故树绘制与分析软件";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FtaMainForm_FormClosing);
-            this.Load += new System.EventHandler(this.FtaMdiForm_Load);
+            this.Load += new System.EventHandler(this.FtaMainForm_Load);
             this.statusStrip.ResumeLayout(false);
             this.statusStrip.PerformLayout();
             this.toolStrip1.ResumeLayout(false);

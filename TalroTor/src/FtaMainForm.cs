@@ -13,7 +13,7 @@ namespace TalroTor
 {
     public partial class FtaMainForm : Form
     {
-        private int childFormNumber;
+        private int untitledTreeNumber;
         string[] strArrayFta;
         public FtaMainForm(string[] Args)
         {
@@ -22,7 +22,7 @@ namespace TalroTor
             InitializeComponent();
         }
 
-        private void FtaMdiForm_Load(object sender, EventArgs e)
+        private void FtaMainForm_Load(object sender, EventArgs e)
         {
             for (int i = 0; i < strArrayFta.Length; i++)
             {
@@ -52,7 +52,6 @@ namespace TalroTor
                     if (fta.FtaTopEvent.AllUniqueMiddleEvents == null)
                         fta.FtaTopEvent.CreateAllUniqueMiddleEvents(fta.FtaTopEvent);
                     
-                    FileInfo aFileInfo =new FileInfo(strArrayFta[i]);
                     bool isOpenedAlready = false;
                     foreach (TabPage tabPage in tabControlMain.TabPages)
                     {
@@ -93,8 +92,8 @@ namespace TalroTor
         private void toolStripNewButton_Click(object sender, EventArgs e)
         {
             TabPage tabPage = new TabPage();
-            tabPage.Text = "未命名" + ++childFormNumber;
-            tabPage.Title = "未命名" + childFormNumber;
+            tabPage.Text = "未命名" + ++untitledTreeNumber;
+            tabPage.Title = "未命名" + untitledTreeNumber;
             FtaTopEventForm ftaEventForm = new FtaTopEventForm();
             ftaEventForm.Text = "新建顶上事件";
             ftaEventForm.FtaEventOperationType = FtaEventOperationType.CreateTopEvent;
@@ -230,7 +229,6 @@ namespace TalroTor
                         if (fta.FtaTopEvent.AllUniqueMiddleEvents == null)
                             fta.FtaTopEvent.CreateAllUniqueMiddleEvents(fta.FtaTopEvent);
 
-                        FileInfo aFileInfo = new FileInfo(ofd.FileName);
                         bool isOpenedAlready = false;
                         foreach (TabPage tabPage in tabControlMain.TabPages)
                         {
@@ -445,7 +443,6 @@ namespace TalroTor
                 if (this.tabControlMain.SelectedTab.Controls.Find("ftaPanelCanvas", false).Length > 0)
                 {
                     FtaPanelCanvas ftaPanelCanvas = (FtaPanelCanvas)this.tabControlMain.SelectedTab.Controls.Find("ftaPanelCanvas", false)[0];
-                    Fta fta = ftaPanelCanvas.Fta;
                     if (ftaPanelCanvas.Fta.FtaTopEvent != null && ftaPanelCanvas.Fta.FtaOptions != null)
                     {
                         string uncompleteNodeString = ftaPanelCanvas.Fta.FtaTopEvent.CheckFtaStructure(ftaPanelCanvas.Fta.FtaTopEvent);
@@ -680,13 +677,13 @@ namespace TalroTor
                     FtaPanelCanvas ftaPanelCanvas = (FtaPanelCanvas)this.tabControlMain.SelectedTab.Controls.Find("ftaPanelCanvas", false)[0];
                     if (ftaPanelCanvas.Fta.FtaTopEvent != null && ftaPanelCanvas.Fta.FtaOptions != null)
                     {
-                        FtaOptionsForm ftaPendingEventForm = new FtaOptionsForm();
-                        ftaPendingEventForm.Left = Width - 190;
-                        ftaPendingEventForm.Top = Top+55;
-                        ftaPendingEventForm.Text = "选项设置";
-                        ftaPendingEventForm.Tag = ftaPanelCanvas;
-                        ftaPendingEventForm.Fta = ftaPanelCanvas.Fta;
-                        ftaPendingEventForm.ShowDialog();
+                        FtaOptionsForm ftaOptionsForm = new FtaOptionsForm();
+                        ftaOptionsForm.Left = Width - 190;
+                        ftaOptionsForm.Top = Top+55;
+                        ftaOptionsForm.Text = "选项设置";
+                        ftaOptionsForm.Tag = ftaPanelCanvas;
+                        ftaOptionsForm.Fta = ftaPanelCanvas.Fta;
+                        ftaOptionsForm.ShowDialog();
                     }
                     else
                     {

@@ -256,7 +256,7 @@ namespace TalroTor.Tests
             // A missing file and a file that holds no tree each show a message and are skipped.
             FtaMainForm form = new FtaMainForm(new[] { a, Path.Combine(dir, "missing.ffta"), foreign, b });
             Timer timer = AnswerMessageBoxes();
-            typeof(FtaMainForm).GetMethod("FtaMdiForm_Load", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            typeof(FtaMainForm).GetMethod("FtaMainForm_Load", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(form, new object[] { form, System.EventArgs.Empty });
             timer.Stop();
             Assert.False(ForeignObject.Built);
