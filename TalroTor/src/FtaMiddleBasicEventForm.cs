@@ -234,7 +234,7 @@ namespace TalroTor
         private void AddChildEvent()
         {
             FtaTmEvent parentEvent = (FtaTmEvent)ftaSelectedEvent;
-            Point centerPoint = new Point(parentEvent.GetChildEventMaxCenterPoingX() + 160, parentEvent.CenterPoint.Y + 120);
+            Point centerPoint = new Point(parentEvent.GetChildEventMaxCenterPointX() + 160, parentEvent.CenterPoint.Y + 120);
             if (radioButtonBasicEvent.Checked)
             {
                 FtaBasicEvent basicEvent = new FtaBasicEvent();

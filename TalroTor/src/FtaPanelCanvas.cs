@@ -70,24 +70,24 @@ namespace TalroTor
         {
             // Each item's Name is the key MouseDown uses to show or hide it, and the three
             // separators are named so they can be hidden with their groups.
-            ToolStripMenuItem ddMenuItem;
+            ToolStripMenuItem menuItem;
 
             #region 添加事件菜单
 
-            ddMenuItem = new ToolStripMenuItem("添加事件");
-            ddMenuItem.Name = "AddMiddleBasicEvent";
-            ddMenuItem.Click += new EventHandler(AddMiddleBasicEvent_Click);
-            ftaContextMenuStrip.Items.Add(ddMenuItem);//添加子事件
+            menuItem = new ToolStripMenuItem("添加事件");
+            menuItem.Name = "AddMiddleBasicEvent";
+            menuItem.Click += new EventHandler(AddMiddleBasicEvent_Click);
+            ftaContextMenuStrip.Items.Add(menuItem);//添加子事件
 
-            ddMenuItem = new ToolStripMenuItem("修改事件");
-            ddMenuItem.Name = "ModifyEvent";
-            ddMenuItem.Click += new EventHandler(ModifyEvent_Click);
-            ftaContextMenuStrip.Items.Add(ddMenuItem);//修改菜单
+            menuItem = new ToolStripMenuItem("修改事件");
+            menuItem.Name = "ModifyEvent";
+            menuItem.Click += new EventHandler(ModifyEvent_Click);
+            ftaContextMenuStrip.Items.Add(menuItem);//修改菜单
 
-            ddMenuItem = new ToolStripMenuItem("删除事件");
-            ddMenuItem.Name = "DeleteEvent";
-            ddMenuItem.Click += new EventHandler(DeleteEvent_Click);
-            ftaContextMenuStrip.Items.Add(ddMenuItem);//删除菜单
+            menuItem = new ToolStripMenuItem("删除事件");
+            menuItem.Name = "DeleteEvent";
+            menuItem.Click += new EventHandler(DeleteEvent_Click);
+            ftaContextMenuStrip.Items.Add(menuItem);//删除菜单
 
             ToolStripSeparator toolStripSeparator = new ToolStripSeparator();
             toolStripSeparator.Name = "contextMenuSeparator1";
@@ -97,49 +97,49 @@ namespace TalroTor
 
             #region 事故树的分析菜单
 
-            ddMenuItem = new ToolStripMenuItem("树的布尔表达式");
-            ddMenuItem.Name = "BooleanExpression";
-            ddMenuItem.Click += new EventHandler(BooleanExpression_Click);
-            ftaContextMenuStrip.Items.Add(ddMenuItem);
+            menuItem = new ToolStripMenuItem("树的布尔表达式");
+            menuItem.Name = "BooleanExpression";
+            menuItem.Click += new EventHandler(BooleanExpression_Click);
+            ftaContextMenuStrip.Items.Add(menuItem);
 
-            ddMenuItem = new ToolStripMenuItem("最小割集");
-            ddMenuItem.Name = "MiniCutSets";
-            ddMenuItem.Click += new EventHandler(MiniCutSets_Click);
-            ftaContextMenuStrip.Items.Add(ddMenuItem);
+            menuItem = new ToolStripMenuItem("最小割集");
+            menuItem.Name = "MiniCutSets";
+            menuItem.Click += new EventHandler(MiniCutSets_Click);
+            ftaContextMenuStrip.Items.Add(menuItem);
 
-            ddMenuItem = new ToolStripMenuItem("最小径集");
-            ddMenuItem.Name = "MinPathSets";
-            ddMenuItem.Click += new EventHandler(MinPathSets_Click);
-            ftaContextMenuStrip.Items.Add(ddMenuItem);
+            menuItem = new ToolStripMenuItem("最小径集");
+            menuItem.Name = "MinPathSets";
+            menuItem.Click += new EventHandler(MinPathSets_Click);
+            ftaContextMenuStrip.Items.Add(menuItem);
 
-            ddMenuItem = new ToolStripMenuItem("结构重要度");
-            ddMenuItem.Name = "StructureImportanceDegree";
-            ddMenuItem.Click += new EventHandler(StructureImportanceDegree_Click);
-            ftaContextMenuStrip.Items.Add(ddMenuItem);
+            menuItem = new ToolStripMenuItem("结构重要度");
+            menuItem.Name = "StructureImportanceDegree";
+            menuItem.Click += new EventHandler(StructureImportanceDegree_Click);
+            ftaContextMenuStrip.Items.Add(menuItem);
 
             toolStripSeparator = new ToolStripSeparator();
             toolStripSeparator.Name = "contextMenuSeparator2";
             ftaContextMenuStrip.Items.Add(toolStripSeparator);
 
-            ddMenuItem = new ToolStripMenuItem("基本事件概率");
-            ddMenuItem.Name = "BasicEventProbability";
-            ddMenuItem.Click += new EventHandler(BasicEventProbility_Click);
-            ftaContextMenuStrip.Items.Add(ddMenuItem);
+            menuItem = new ToolStripMenuItem("基本事件概率");
+            menuItem.Name = "BasicEventProbability";
+            menuItem.Click += new EventHandler(BasicEventProbility_Click);
+            ftaContextMenuStrip.Items.Add(menuItem);
 
-            ddMenuItem = new ToolStripMenuItem("顶上事件概率");
-            ddMenuItem.Name = "TopEventProbility";
-            ddMenuItem.Click += new EventHandler(TopEventProbility_Click);
-            ftaContextMenuStrip.Items.Add(ddMenuItem);
+            menuItem = new ToolStripMenuItem("顶上事件概率");
+            menuItem.Name = "TopEventProbility";
+            menuItem.Click += new EventHandler(TopEventProbility_Click);
+            ftaContextMenuStrip.Items.Add(menuItem);
 
-            ddMenuItem = new ToolStripMenuItem("概率重要度");
-            ddMenuItem.Name = "ProbilityImportanceDegree";
-            ddMenuItem.Click += new EventHandler(ProbilityImportanceDegree_Click);
-            ftaContextMenuStrip.Items.Add(ddMenuItem);
+            menuItem = new ToolStripMenuItem("概率重要度");
+            menuItem.Name = "ProbilityImportanceDegree";
+            menuItem.Click += new EventHandler(ProbilityImportanceDegree_Click);
+            ftaContextMenuStrip.Items.Add(menuItem);
 
-            ddMenuItem = new ToolStripMenuItem("临界重要度");
-            ddMenuItem.Name = "CriticalImportanceDegree";
-            ddMenuItem.Click += new EventHandler(CriticalImportanceDegree_Click);
-            ftaContextMenuStrip.Items.Add(ddMenuItem);
+            menuItem = new ToolStripMenuItem("临界重要度");
+            menuItem.Name = "CriticalImportanceDegree";
+            menuItem.Click += new EventHandler(CriticalImportanceDegree_Click);
+            ftaContextMenuStrip.Items.Add(menuItem);
 
             toolStripSeparator = new ToolStripSeparator();
             toolStripSeparator.Name = "contextMenuSeparator3";
@@ -149,27 +149,27 @@ namespace TalroTor
 
             #region 导出菜单
 
-            ddMenuItem = new ToolStripMenuItem("导为图片");
-            ddMenuItem.Name = "SaveAsBmp";
-            ddMenuItem.Click += new EventHandler(SaveAsBmp_Click);
-            ftaContextMenuStrip.Items.Add(ddMenuItem);//导为图片
+            menuItem = new ToolStripMenuItem("导为图片");
+            menuItem.Name = "SaveAsBmp";
+            menuItem.Click += new EventHandler(SaveAsBmp_Click);
+            ftaContextMenuStrip.Items.Add(menuItem);//导为图片
 
-            ddMenuItem = new ToolStripMenuItem("导为Rtf");
-            ddMenuItem.Name = "SaveAsRtf";
-            ddMenuItem.Click += new EventHandler(SaveAsRtf_Click);
-            ftaContextMenuStrip.Items.Add(ddMenuItem);
+            menuItem = new ToolStripMenuItem("导为Rtf");
+            menuItem.Name = "SaveAsRtf";
+            menuItem.Click += new EventHandler(SaveAsRtf_Click);
+            ftaContextMenuStrip.Items.Add(menuItem);
 
             #endregion
 
-            ddMenuItem = new ToolStripMenuItem("自动排列");
-            ddMenuItem.Name = "AutoArrange";
-            ddMenuItem.Click += new EventHandler(AutoArrange_Click);
-            ftaContextMenuStrip.Items.Add(ddMenuItem);
+            menuItem = new ToolStripMenuItem("自动排列");
+            menuItem.Name = "AutoArrange";
+            menuItem.Click += new EventHandler(AutoArrange_Click);
+            ftaContextMenuStrip.Items.Add(menuItem);
 
-            ddMenuItem = new ToolStripMenuItem("选项设置");
-            ddMenuItem.Name = "OptionSetup";
-            ddMenuItem.Click += new EventHandler(OptionSetup_Click);
-            ftaContextMenuStrip.Items.Add(ddMenuItem);
+            menuItem = new ToolStripMenuItem("选项设置");
+            menuItem.Name = "OptionSetup";
+            menuItem.Click += new EventHandler(OptionSetup_Click);
+            ftaContextMenuStrip.Items.Add(menuItem);
         }
 
 
@@ -350,8 +350,8 @@ namespace TalroTor
             {
                 // The drag distance is the release point minus the press point stored in intX and
                 // intY.
-                int approximateX = e.X - intX;//获得弹起时的鼠标当前点与按下时的鼠标点在横坐标上的差值
-                int approximateY = e.Y - intY;//获得弹起时的鼠标当前点与按下时的鼠标点在纵坐标上的差值
+                int offsetX = e.X - intX;//获得弹起时的鼠标当前点与按下时的鼠标点在横坐标上的差值
+                int offsetY = e.Y - intY;//获得弹起时的鼠标当前点与按下时的鼠标点在纵坐标上的差值
 
                 if (ftaSelectedEvent != null)
                 {
@@ -379,13 +379,13 @@ namespace TalroTor
                                     // For example, if the right-most child centre X is 400 and the
                                     // target centre Y is 200, an event centred at (100, 500) moves
                                     // by (460, -180) to land at (560, 320).
-                                    approximateX = ((FtaTmEvent)(ftaShapeContainingPoint)).GetChildEventMaxCenterPoingX() + 160 - ftaSelectedEvent.CenterPoint.X;
-                                    approximateY = ((FtaTmEvent)(ftaShapeContainingPoint)).CenterPoint.Y + 120 - ftaSelectedEvent.CenterPoint.Y;
+                                    offsetX = ((FtaTmEvent)(ftaShapeContainingPoint)).GetChildEventMaxCenterPointX() + 160 - ftaSelectedEvent.CenterPoint.X;
+                                    offsetY = ftaShapeContainingPoint.CenterPoint.Y + 120 - ftaSelectedEvent.CenterPoint.Y;
 
                                     ((FtaBasicEvent)(ftaSelectedEvent)).ParentEvent.RemoveBasicEvent(((FtaBasicEvent)(ftaSelectedEvent)));
                                     ((FtaBasicEvent)(ftaSelectedEvent)).ParentEvent = (FtaTmEvent)(ftaShapeContainingPoint);
                                     ((FtaTmEvent)(ftaShapeContainingPoint)).AddBasicEvent(((FtaBasicEvent)(ftaSelectedEvent)));
-                                    using (Graphics graphics = this.CreateGraphics()) { ftaSelectedEvent.Move(graphics, approximateX, approximateY); }
+                                    using (Graphics graphics = this.CreateGraphics()) { ftaSelectedEvent.Move(graphics, offsetX, offsetY); }
                                     fta.FtaTopEvent.IsChanged = true;
                                 }
                                 // A middle event is never dropped into its own subtree, which would cut
@@ -394,13 +394,13 @@ namespace TalroTor
                                     ftaShapeContainingPoint.EventGuid != ((FtaMiddleEvent)(ftaSelectedEvent)).ParentEvent.EventGuid &&
                                     !FtaEvent.GetSelfAndOffSpringFtaEvents(ftaSelectedEvent).Contains(ftaShapeContainingPoint))
                                 {
-                                    approximateX = ((FtaTmEvent)(ftaShapeContainingPoint)).GetChildEventMaxCenterPoingX() + 160 - ftaSelectedEvent.CenterPoint.X;
-                                    approximateY = ((FtaTmEvent)(ftaShapeContainingPoint)).CenterPoint.Y + 120 - ftaSelectedEvent.CenterPoint.Y;
+                                    offsetX = ((FtaTmEvent)(ftaShapeContainingPoint)).GetChildEventMaxCenterPointX() + 160 - ftaSelectedEvent.CenterPoint.X;
+                                    offsetY = ftaShapeContainingPoint.CenterPoint.Y + 120 - ftaSelectedEvent.CenterPoint.Y;
 
                                     ((FtaMiddleEvent)(ftaSelectedEvent)).ParentEvent.RemoveMiddleEvent(((FtaMiddleEvent)(ftaSelectedEvent)));
                                     ((FtaMiddleEvent)(ftaSelectedEvent)).ParentEvent = (FtaTmEvent)(ftaShapeContainingPoint);
                                     ((FtaTmEvent)(ftaShapeContainingPoint)).AddMiddleEvent(((FtaMiddleEvent)(ftaSelectedEvent)));
-                                    using (Graphics graphics = this.CreateGraphics()) { ftaSelectedEvent.Move(graphics, approximateX, approximateY); }
+                                    using (Graphics graphics = this.CreateGraphics()) { ftaSelectedEvent.Move(graphics, offsetX, offsetY); }
                                     fta.FtaTopEvent.IsChanged = true;
                                 }
                             }
@@ -427,21 +427,21 @@ namespace TalroTor
                         // under a parent at Y 200, dragged up by 50, would sit only 50 below the
                         // parent, so the offset becomes -(300 - 200 - 120) = 20 and the child ends
                         // exactly 120 below.
-                        if (((FtaBasicEvent)(ftaSelectedEvent)).CenterPoint.Y + approximateY - ((FtaBasicEvent)(ftaSelectedEvent)).ParentEvent.CenterPoint.Y < 120)
-                        { approximateY = -(((FtaBasicEvent)(ftaSelectedEvent)).CenterPoint.Y - ((FtaBasicEvent)(ftaSelectedEvent)).ParentEvent.CenterPoint.Y - 120); }
+                        if (ftaSelectedEvent.CenterPoint.Y + offsetY - ((FtaBasicEvent)(ftaSelectedEvent)).ParentEvent.CenterPoint.Y < 120)
+                        { offsetY = -(ftaSelectedEvent.CenterPoint.Y - ((FtaBasicEvent)(ftaSelectedEvent)).ParentEvent.CenterPoint.Y - 120); }
                     }
                     if (ftaSelectedEvent is FtaMiddleEvent)
                     {
-                        if (((FtaMiddleEvent)(ftaSelectedEvent)).CenterPoint.Y + approximateY - ((FtaMiddleEvent)(ftaSelectedEvent)).ParentEvent.CenterPoint.Y < 120)
-                        { approximateY = -(((FtaMiddleEvent)(ftaSelectedEvent)).CenterPoint.Y - ((FtaMiddleEvent)(ftaSelectedEvent)).ParentEvent.CenterPoint.Y - 120); }
+                        if (ftaSelectedEvent.CenterPoint.Y + offsetY - ((FtaMiddleEvent)(ftaSelectedEvent)).ParentEvent.CenterPoint.Y < 120)
+                        { offsetY = -(ftaSelectedEvent.CenterPoint.Y - ((FtaMiddleEvent)(ftaSelectedEvent)).ParentEvent.CenterPoint.Y - 120); }
                     }
                     // This uses the bounding box of the whole subtree, not only the event itself,
                     // so the left-most descendant is what meets the 50-pixel edge.
-                    if (FtaEvent.GetFtaEventSize(ftaSelectedEvent).X + approximateX < 50)
-                    { approximateX = -(FtaEvent.GetFtaEventSize(ftaSelectedEvent).X - 50); }
-                    if (FtaEvent.GetFtaEventSize(ftaSelectedEvent).Y + approximateY < 60)
-                    { approximateY = -(FtaEvent.GetFtaEventSize(ftaSelectedEvent).Y - 60); }
-                    using (Graphics graphics = this.CreateGraphics()) { ftaSelectedEvent.Move(graphics, approximateX, approximateY); }
+                    if (FtaEvent.GetFtaEventSize(ftaSelectedEvent).X + offsetX < 50)
+                    { offsetX = -(FtaEvent.GetFtaEventSize(ftaSelectedEvent).X - 50); }
+                    if (FtaEvent.GetFtaEventSize(ftaSelectedEvent).Y + offsetY < 60)
+                    { offsetY = -(FtaEvent.GetFtaEventSize(ftaSelectedEvent).Y - 60); }
+                    using (Graphics graphics = this.CreateGraphics()) { ftaSelectedEvent.Move(graphics, offsetX, offsetY); }
                     // The flag on the top event marks the tree as changed.
                     fta.FtaTopEvent.IsChanged = true;
                     this.Refresh();
@@ -460,12 +460,12 @@ namespace TalroTor
         public void ftaPanelCanvas_ProcessCmdKey(Keys keyData)
         {
             // Each arrow key nudges the selected event by one pixel.
-            int approximateX = 0;
-            int approximateY = 0;
-            if (keyData == Keys.Up) { approximateY--; }
-            if (keyData == Keys.Down) { approximateY++; }
-            if (keyData == Keys.Left) { approximateX--; }
-            if (keyData == Keys.Right) { approximateX++; }
+            int offsetX = 0;
+            int offsetY = 0;
+            if (keyData == Keys.Up) { offsetY--; }
+            if (keyData == Keys.Down) { offsetY++; }
+            if (keyData == Keys.Left) { offsetX--; }
+            if (keyData == Keys.Right) { offsetX++; }
 
             if (ftaSelectedEvent != null && ftaMoveEventAim == FtaMoveEventAim.ChangePostion)
             {
@@ -473,20 +473,20 @@ namespace TalroTor
                 {
                     // Unlike a mouse drag, a key step that would bring a child closer than 120
                     // pixels below its parent is ignored completely rather than clamped.
-                    if (((FtaBasicEvent)(ftaSelectedEvent)).CenterPoint.Y + approximateY - ((FtaBasicEvent)(ftaSelectedEvent)).ParentEvent.CenterPoint.Y < 120)
+                    if (ftaSelectedEvent.CenterPoint.Y + offsetY - ((FtaBasicEvent)(ftaSelectedEvent)).ParentEvent.CenterPoint.Y < 120)
                     { return; }
                 }
                 if (ftaSelectedEvent is FtaMiddleEvent)
                 {
-                    if (((FtaMiddleEvent)(ftaSelectedEvent)).CenterPoint.Y + approximateY - ((FtaMiddleEvent)(ftaSelectedEvent)).ParentEvent.CenterPoint.Y < 120)
+                    if (ftaSelectedEvent.CenterPoint.Y + offsetY - ((FtaMiddleEvent)(ftaSelectedEvent)).ParentEvent.CenterPoint.Y < 120)
                     { return; }
                 }
                 // The same 50 and 60 pixel edge clamps as a mouse drag apply here.
-                if (FtaEvent.GetFtaEventSize(ftaSelectedEvent).X + approximateX < 50)
-                { approximateX = -(FtaEvent.GetFtaEventSize(ftaSelectedEvent).X - 50); }
-                if (FtaEvent.GetFtaEventSize(ftaSelectedEvent).Y + approximateY < 60)
-                { approximateY = -(FtaEvent.GetFtaEventSize(ftaSelectedEvent).Y - 60); }
-                using (Graphics graphics = this.CreateGraphics()) { ftaSelectedEvent.Move(graphics, approximateX, approximateY); }
+                if (FtaEvent.GetFtaEventSize(ftaSelectedEvent).X + offsetX < 50)
+                { offsetX = -(FtaEvent.GetFtaEventSize(ftaSelectedEvent).X - 50); }
+                if (FtaEvent.GetFtaEventSize(ftaSelectedEvent).Y + offsetY < 60)
+                { offsetY = -(FtaEvent.GetFtaEventSize(ftaSelectedEvent).Y - 60); }
+                using (Graphics graphics = this.CreateGraphics()) { ftaSelectedEvent.Move(graphics, offsetX, offsetY); }
                 fta.FtaTopEvent.IsChanged = true;
                 this.Refresh();
             }

@@ -70,7 +70,7 @@ namespace TalroTor
         /// <summary>
         /// 直接子事件中最大的中心点X坐标；没有子事件时为本事件X坐标减160，使新子事件落在本事件正下方。
         /// </summary>
-        public int GetChildEventMaxCenterPoingX()
+        public int GetChildEventMaxCenterPointX()
         {
             int intMaxX = this.CenterPoint.X - 160;
             foreach (FtaEvent child in GetChildEvents(this))
