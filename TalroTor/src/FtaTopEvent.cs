@@ -84,7 +84,6 @@ namespace TalroTor
                 }
                 else
                 {
-                    ftaEvent = (FtaTmEvent)ftaEvent;
                     //循环检查中间事件中是否包含指定的坐标点
                     foreach (FtaMiddleEvent eventObj in ((FtaTmEvent)ftaEvent).GetMiddleEvents())
                     {
@@ -137,7 +136,6 @@ namespace TalroTor
                 return result;
             }
 
-            ftaEvent = ftaEvent as FtaTmEvent;
             // 循环检查中间事件中是否包含指定的坐标点
             foreach (FtaMiddleEvent eventObj in ((FtaTmEvent)ftaEvent).GetMiddleEvents())
             {
@@ -174,7 +172,7 @@ namespace TalroTor
             // EventIds joined by "*".
             if (ftaEvent is FtaBasicEvent)
             {
-                strEvents += ((FtaBasicEvent)ftaEvent).EventId;
+                strEvents += ftaEvent.EventId;
             }
             else if (ftaEvent is FtaTmEvent)
             {
@@ -312,7 +310,7 @@ namespace TalroTor
             string strEvents = "";
             if (ftaEvent is FtaBasicEvent)
             {
-                strEvents += ((FtaBasicEvent)ftaEvent).EventId;
+                strEvents += ftaEvent.EventId;
             }
             else if (ftaEvent is FtaTmEvent)
             {
@@ -513,7 +511,6 @@ namespace TalroTor
             int leftparentheses = 0;
             int rightparentheses = 0;
             int tempIndex = 0;
-            int noHasParenthesesCount = 0;
             // The last character is never tested, so a '+' there does not produce a split.
             for (int i = 0; i < strBooleanExpression.Length - 1; i++)
             {
@@ -582,7 +579,6 @@ namespace TalroTor
             // fed back through AddTohashSetCutSets, which recurses into this method until only
             // plain products remain.
             List<string> lstCutSets = new List<string>();
-            List<string> lstHasParenthesesCutSets = new List<string>();
             string strExpressionForUseful = strBooleanExpression;
             int parenthesesIndex = strExpressionForUseful.IndexOf('(');
             if (parenthesesIndex > -1)      //如果有括号
@@ -780,8 +776,7 @@ namespace TalroTor
 
             // The result is copied into the public list and ordered by CutSetComparer.
             lstStrCutSets = hashSetCutSets.ToList<string>();
-            CutSetComparer cutSetComparer = new CutSetComparer();
-            lstStrCutSets.Sort(cutSetComparer);
+            lstStrCutSets.Sort(new CutSetComparer());
 
             return lstStrCutSets;
         }
@@ -846,7 +841,6 @@ namespace TalroTor
                 // repeated events: "X3*X1*X3" becomes "X1*X3". Two IDs with the same number but
                 // different prefixes collide, and only the first is kept.
                 SortedDictionary<int, string> dicNumID = new SortedDictionary<int, string>();
-                List<int> tempNumber = new List<int>();
                 int i = 0;
                 int tempindex = 0;
                 string str2 = "";
@@ -1295,14 +1289,14 @@ namespace TalroTor
         public void CalculateProbilityImportanceDegreeByMiniCutSets(List<string> lstMiniCutSets)
         {
             RankCombination rankCombination = new RankCombination();
-            decimal TopEventProbility = 0.0m;
+            decimal probilityImportanceDegree = 0.0m;
             foreach (TalroTor.FtaBasicEvent basicObj in allUniqueBasicEvents)
             {
-                TopEventProbility = 0.0m;
+                probilityImportanceDegree = 0.0m;
                 foreach (string cutSets in lstMiniCutSets)
                 {
                     // Same differentiation applied to the single cut-set terms.
-                    TopEventProbility += CalculateProbilityByCutSets(DifferentiateString(cutSets, basicObj.EventId));
+                    probilityImportanceDegree += CalculateProbilityByCutSets(DifferentiateString(cutSets, basicObj.EventId));
                 }
                 if (lstMiniCutSets.Count >= 2)
                 {
@@ -1332,11 +1326,11 @@ namespace TalroTor
                             // before it is summed, so the result is ∂P/∂q for the event. A term
                             // without the event becomes "0" and adds nothing. A term made only of
                             // the event becomes "1".
-                            TopEventProbility = TopEventProbility + decimal.Parse(Math.Pow(-1, a - 1).ToString()) * CalculateProbilityByCutSets(DifferentiateString(OrderCutSets(strCutSets), basicObj.EventId));
+                            probilityImportanceDegree = probilityImportanceDegree + decimal.Parse(Math.Pow(-1, a - 1).ToString()) * CalculateProbilityByCutSets(DifferentiateString(OrderCutSets(strCutSets), basicObj.EventId));
                         }
                     }
                 }
-                basicObj.ProbilityImportanceDegree = TopEventProbility;
+                basicObj.ProbilityImportanceDegree = probilityImportanceDegree;
             }
 
         }
@@ -1348,16 +1342,16 @@ namespace TalroTor
         {
 
             RankCombination rankCombination = new RankCombination();
-            decimal TopEventProbility = 0.0m;
+            decimal probilityImportanceDegree = 0.0m;
             foreach (TalroTor.FtaBasicEvent basicObj in allUniqueBasicEvents)
             {
-                TopEventProbility = 0.0m;
+                probilityImportanceDegree = 0.0m;
                 foreach (string cutSets in lstMiniPathSets)
                 {
                     // The path-set helper already returns the negated product, so subtracting it
                     // here adds ∏(1−q) over the other events. That is the derivative of
                     // −(1−q)·∏(1−q_rest) with respect to q.
-                    TopEventProbility -= CalculateProbilityForImportanceDegreeByPathSets(DifferentiateString(cutSets, basicObj.EventId));
+                    probilityImportanceDegree -= CalculateProbilityForImportanceDegreeByPathSets(DifferentiateString(cutSets, basicObj.EventId));
                 }
                 if (lstMiniPathSets.Count >= 2)
                 {
@@ -1386,11 +1380,11 @@ namespace TalroTor
                             // Sign (−1)^a matches GetTopEventProbilityByMiniPathSets. The
                             // derivative of the constant 1 is zero, so the sum starts from 0
                             // rather than 1.
-                            TopEventProbility = TopEventProbility + decimal.Parse(Math.Pow(-1, a).ToString()) * CalculateProbilityForImportanceDegreeByPathSets(DifferentiateString(OrderCutSets(strCutSets), basicObj.EventId));
+                            probilityImportanceDegree = probilityImportanceDegree + decimal.Parse(Math.Pow(-1, a).ToString()) * CalculateProbilityForImportanceDegreeByPathSets(DifferentiateString(OrderCutSets(strCutSets), basicObj.EventId));
                         }
                     }
                 }
-                basicObj.ProbilityImportanceDegree = TopEventProbility;
+                basicObj.ProbilityImportanceDegree = probilityImportanceDegree;
             }
 
         }
@@ -1878,7 +1872,7 @@ namespace TalroTor
                         }
                         continue;
                     }
-                    bool isAllCutSetsSameLength = true;
+                    bool isSameOnlyCutSet = true;
                     // Two events whose only set is the same list of IDs are structurally equal.
                     if ((basicEventWithCutSets[lstBasicEvent[j]].Count == 1) && basicEventWithCutSets[lstBasicEvent[j]].Count == basicEventWithCutSets[lstBasicEvent[j + 1]].Count && basicEventWithCutSets[lstBasicEvent[j]][0].Length == basicEventWithCutSets[lstBasicEvent[j + 1]][0].Length)
                     {
@@ -1886,11 +1880,11 @@ namespace TalroTor
                         {
                             if (basicEventWithCutSets[lstBasicEvent[j]][0][o] != basicEventWithCutSets[lstBasicEvent[j + 1]][0][o])
                             {
-                                isAllCutSetsSameLength = false;
+                                isSameOnlyCutSet = false;
                             }
                         }
                     }
-                    if ((basicEventWithCutSets[lstBasicEvent[j]].Count == 1) && basicEventWithCutSets[lstBasicEvent[j]].Count == basicEventWithCutSets[lstBasicEvent[j + 1]].Count && basicEventWithCutSets[lstBasicEvent[j]][0].Length == basicEventWithCutSets[lstBasicEvent[j + 1]][0].Length && isAllCutSetsSameLength == true)
+                    if ((basicEventWithCutSets[lstBasicEvent[j]].Count == 1) && basicEventWithCutSets[lstBasicEvent[j]].Count == basicEventWithCutSets[lstBasicEvent[j + 1]].Count && basicEventWithCutSets[lstBasicEvent[j]][0].Length == basicEventWithCutSets[lstBasicEvent[j + 1]][0].Length && isSameOnlyCutSet == true)
                     {
                         if (!(hashtable.Contains(lstBasicEvent[j])))
                         {
@@ -1986,26 +1980,26 @@ namespace TalroTor
                         else
                         {
 
-                            double total2 = 0.0d;
-                            double prevtotal2 = 0.0d;
+                            double previousTotal = 0.0d;
+                            double nextTotal = 0.0d;
                             for (int k = 0; k < basicEventWithCutSets[lstBasicEvent[j]].Count; k++)
                             {
                                 // Otherwise the events are compared by Σ 1/2^(len−1) over the sets
                                 // containing them. For example, sets of length 2 and 3 give 0.5 +
                                 // 0.25 = 0.75. The larger sum ranks higher.
-                                total2 += 1.0d / Math.Pow(2, basicEventWithCutSets[lstBasicEvent[j]][k].Length - 1);
+                                previousTotal += 1.0d / Math.Pow(2, basicEventWithCutSets[lstBasicEvent[j]][k].Length - 1);
                             }
                             for (int k = 0; k < basicEventWithCutSets[lstBasicEvent[j + 1]].Count; k++)
                             {
-                                prevtotal2 += 1.0d / Math.Pow(2, basicEventWithCutSets[lstBasicEvent[j + 1]][k].Length - 1);
+                                nextTotal += 1.0d / Math.Pow(2, basicEventWithCutSets[lstBasicEvent[j + 1]][k].Length - 1);
                             }
-                            if (total2 > prevtotal2)
+                            if (previousTotal > nextTotal)
                             {
                                 string str = lstBasicEvent[j];
                                 lstBasicEvent[j] = lstBasicEvent[j + 1];
                                 lstBasicEvent[j + 1] = str;
                             }
-                            if (total2 == prevtotal2)
+                            if (previousTotal == nextTotal)
                             {
                                 if (!(hashtable.Contains(lstBasicEvent[j])))
                                 {
