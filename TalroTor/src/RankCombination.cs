@@ -43,15 +43,15 @@ namespace TalroTor
                 b[i] = 1;
             }
             //执行第一次的组合排列，以后根据算法再生成。
-            bool verify = true;
-            bool bb = false;
+            bool hasNext = true;
+            bool onesAtEnd = false;
             int switchIndex = 0;
-            int totalOf = 0;
+            int onesBefore = 0;
             do
             {
-                totalOf = 0;
+                onesBefore = 0;
                 switchIndex = 0;
-                bb = true;
+                onesAtEnd = true;
                 listArr.Add(print(b, a, m)); //输出当前的排列
                 //下面进行分析排列后的结果
                 for (int i = 0; i < n - 1; i++)
@@ -69,13 +69,13 @@ namespace TalroTor
                 {
                     if (b[i] == 1)
                     {
-                        totalOf++;
+                        onesBefore++;
                     }
                 }
                 //分别把b[0]--->b[switch-1]设置为1和0
                 for (int i = 0; i < switchIndex; i++)
                 {
-                    if (i < totalOf)
+                    if (i < onesBefore)
                     {
                         b[i] = 1;
                     }
@@ -89,21 +89,21 @@ namespace TalroTor
                 { //判断从n-m位到n位是否全部为1
                     if (b[i] == 0)
                     { //有一位为0，则循环继续。
-                        bb = false; //继续寻找“1 0”
+                        onesAtEnd = false; //继续寻找“1 0”
                         break;
                     }
                 }
                 // The loop stops once the ones fill the last m places, before that final mask is
                 // added.
-                if (bb == false)
+                if (onesAtEnd == false)
                 {
-                    verify = true;
+                    hasNext = true;
                 }
                 else
                 {
-                    verify = false;
+                    hasNext = false;
                 }
-            } while (verify);
+            } while (hasNext);
             // Adds the final mask left by the loop; when m equals n the first mask already was
             // that one, so it would be listed twice.
             if (a.Length != m)
