@@ -235,11 +235,7 @@ namespace TalroTor
         /// </summary>
         public static void SaveFtaEventAsBmp(FtaTopEvent ftaTopEvent, FtaOptions ftaOptions)
         {
-            List<FtaEvent> ftaEvents;
             Rectangle rect;
-
-            //get ftaEvents
-            ftaEvents = FtaEvent.GetSelfAndOffSpringFtaEvents(ftaTopEvent);
 
             //get max and min x, y
             rect = FtaEvent.GetFtaEventSize(ftaTopEvent);
